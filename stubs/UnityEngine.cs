@@ -48,18 +48,21 @@ namespace UnityEngine
             active.ForEach(b => b.Call("Update"));
             foreach (var r in routines.Where(r => now >= r.Value).ToList())
             {
-                if (!routines.ContainsKey(r.Key))
-                    continue;
-                if (r.Key.MoveNext())
-                    routines[r.Key] = Resume(r.Key);
-                else
-                    routines.Remove(r.Key);
+                if (routines.ContainsKey(r.Key))
+                    Step(r.Key);
             }
         }
 
         internal static readonly Dictionary<IEnumerator, double> routines = new Dictionary<IEnumerator, double>();
 
-        internal static double Resume(IEnumerator routine) => now + ((routine.Current as WaitForSeconds)?.seconds ?? 0);
+        /// <summary>Runs the routine to its next yield and keeps it until its wait has passed, or drops it at its end.</summary>
+        internal static void Step(IEnumerator routine)
+        {
+            if (routine.MoveNext())
+                routines[routine] = now + ((routine.Current as WaitForSeconds)?.seconds ?? 0);
+            else
+                routines.Remove(routine);
+        }
     }
 
     public class WaitForSeconds
@@ -150,11 +153,7 @@ namespace UnityEngine
             GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(this, null);
 
         /// <summary>Runs the routine to its first yield, then resumes it in later frames.</summary>
-        public void StartCoroutine(IEnumerator routine)
-        {
-            if (routine.MoveNext())
-                Time.routines[routine] = Time.Resume(routine);
-        }
+        public void StartCoroutine(IEnumerator routine) => Time.Step(routine);
     }
 }
 

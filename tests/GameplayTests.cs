@@ -30,6 +30,9 @@ public class GameplayTests
         return objects;
     }
 
+    static int[] SwitchedOn(GameObject[] objects) =>
+        Enumerable.Range(0, objects.Length).Where(i => objects[i].activeSelf).ToArray();
+
     [Fact]
     public void SplashShowsFadeImageThenLoadsMainMenu()
     {
@@ -90,7 +93,7 @@ public class GameplayTests
         new GameObject("SelectedLevelOn").AddComponent<SelectedLevelOn>().Levels = levels;
         Constants.LevelNumber = level;
         Run(FrameLength);
-        Assert.Equal(new[] { index }, Enumerable.Range(0, 10).Where(i => levels[i].activeSelf));
+        Assert.Equal(new[] { index }, SwitchedOn(levels));
     }
 
     [Theory]
@@ -103,7 +106,7 @@ public class GameplayTests
         new GameObject("SelectedVehicleOn").AddComponent<SelectedVehicleOn>().Vehicles = vehicles;
         Constants.VehicleNumber = vehicle;
         Run(FrameLength);
-        Assert.Equal(new[] { index }, Enumerable.Range(0, 9).Where(i => vehicles[i].activeSelf));
+        Assert.Equal(new[] { index }, SwitchedOn(vehicles));
     }
 
     [Fact]
