@@ -1,6 +1,6 @@
 using UnityEngine;
 /// <summary>
-/// Pushes the body along its own forward axis every frame, so speed keeps building while enabled.
+/// Pushes the body along its own forward axis every physics step, so speed keeps building while enabled.
 /// </summary>
 public class ForceForward : MonoBehaviour
 {
@@ -12,8 +12,8 @@ public class ForceForward : MonoBehaviour
         rb = gameObject.GetComponent<Rigidbody>();
     }
 
-    // Update is called once per frame
-    void Update()
+    // FixedUpdate is called once per physics step
+    void FixedUpdate()
     {
         rb.AddForce(transform.forward * thrust);
     }

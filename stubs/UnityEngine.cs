@@ -28,22 +28,30 @@ namespace UnityEngine
     public static class Time
     {
         public static float timeScale = 1f;
+        public static float fixedDeltaTime = 0.02f;
         public static float deltaTime { get; private set; }
-        static double now;
+        static double now, physicsNow;
 
         /// <summary>
-        /// Runs one frame as the engine does: Start on components new to an active object, then Update
+        /// Runs one frame as the engine does: Start on components new to an active object, then each
+        /// physics step that has come due (FixedUpdate, then the bodies take their forces), then Update
         /// on every active one, then the coroutines whose wait has passed.
         /// </summary>
         public static void Frame(float frameLength)
         {
             deltaTime = frameLength * timeScale;
             now += deltaTime;
-            var active = GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components).OfType<MonoBehaviour>().ToList();
+            var components = GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components).ToList();
+            var active = components.OfType<MonoBehaviour>().ToList();
             foreach (var b in active.Where(b => !b.started))
             {
                 b.started = true;
                 b.Call("Start");
+            }
+            for (; physicsNow + fixedDeltaTime <= now; physicsNow += fixedDeltaTime)
+            {
+                active.ForEach(b => b.Call("FixedUpdate"));
+                components.OfType<Rigidbody>().ToList().ForEach(r => r.Simulate());
             }
             active.ForEach(b => b.Call("Update"));
             foreach (var r in routines.Where(r => now >= r.Value).ToList())
@@ -142,7 +150,16 @@ namespace UnityEngine
         public float mass = 1f;
         public Vector3 velocity;
 
-        public void AddForce(Vector3 force) => velocity = velocity + force * (Time.deltaTime / mass);
+        Vector3 force;
+
+        /// <summary>Adds a force that the next physics step applies over its length.</summary>
+        public void AddForce(Vector3 force) => this.force = this.force + force;
+
+        internal void Simulate()
+        {
+            velocity = velocity + force * (Time.fixedDeltaTime / mass);
+            force = new Vector3();
+        }
     }
 
     public class MonoBehaviour : Component

@@ -16,10 +16,10 @@ public class GameplayTests
         Application.LoadLevel("Test");
     }
 
-    static void Run(float seconds)
+    static void Run(float seconds, float frameLength = FrameLength)
     {
-        for (float t = 0; t < seconds; t += FrameLength)
-            Time.Frame(FrameLength);
+        for (float t = 0; t < seconds; t += frameLength)
+            Time.Frame(frameLength);
     }
 
     static GameObject[] Inactive(int count)
@@ -109,18 +109,21 @@ public class GameplayTests
         Assert.Equal(new[] { index }, SwitchedOn(vehicles));
     }
 
-    [Fact]
-    public void ForceForwardSpeedsUpAlongTransformForward()
+    [Theory]
+    [InlineData(FrameLength)]
+    [InlineData(0.01f)]
+    public void ForceForwardSpeedsUpAlongTransformForwardAtAnyFrameRate(float frameLength)
     {
         var car = new GameObject("Car");
         car.transform.forward = new Vector3(1, 0, 0);
         var body = car.AddComponent<Rigidbody>();
-        car.AddComponent<ForceForward>();
+        var push = car.AddComponent<ForceForward>();
 
-        Run(1f);
+        Run(1f, frameLength);
         float speed = body.velocity.x;
-        Run(1f);
-        Assert.True(body.velocity.x > speed && speed > 0);
+        Run(1f, frameLength);
+        Assert.Equal(push.thrust, speed, 0.5f);
+        Assert.Equal(2 * push.thrust, body.velocity.x, 0.5f);
         Assert.Equal(0f, body.velocity.z);
     }
 
