@@ -43,6 +43,7 @@ namespace UnityEngine
             now += deltaTime;
             var components = GameObject.scene.Where(o => o.activeSelf).SelectMany(o => o.components).ToList();
             var active = components.OfType<MonoBehaviour>().ToList();
+            var bodies = components.OfType<Rigidbody>().ToList();
             foreach (var b in active.Where(b => !b.started))
             {
                 b.started = true;
@@ -51,7 +52,7 @@ namespace UnityEngine
             for (; physicsNow + fixedDeltaTime <= now; physicsNow += fixedDeltaTime)
             {
                 active.ForEach(b => b.Call("FixedUpdate"));
-                components.OfType<Rigidbody>().ToList().ForEach(r => r.Simulate());
+                bodies.ForEach(r => r.Simulate());
             }
             active.ForEach(b => b.Call("Update"));
             foreach (var r in routines.Where(r => now >= r.Value).ToList())
